@@ -55,8 +55,7 @@ namespace Setup {
 
         void agreeCB_CheckedChanged( Object sender, EventArgs e ) {
             // Next is allowed only while the box is ticked.
-            ButtonCallbackEventArgs n = new ButtonCallbackEventArgs( agreeCB.Checked, "", "" );
-            NextButtonCallback?.Invoke( sender, n );
+            NextButtonCallback?.Invoke( sender, new ButtonCallbackEventArgs( agreeCB.Checked, "", "" ) );
         }
 
         void eulaBox_Resize( Object sender, EventArgs e ) {
